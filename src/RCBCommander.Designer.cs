@@ -250,6 +250,7 @@ namespace RcbCommander
             this.greenRangeSelectSlider.TabIndex = 14;
             this.greenRangeSelectSlider.Text = "colorSlider1";
             this.greenRangeSelectSlider.Type = AForge.Controls.ColorSlider.ColorSliderType.InsideGradient;
+            this.greenRangeSelectSlider.ValuesChanged += new System.EventHandler(this.greenRangeSelectSlider_ValuesChanged);
             // 
             // blueRangeSelectSlider
             // 
@@ -261,6 +262,7 @@ namespace RcbCommander
             this.blueRangeSelectSlider.TabIndex = 15;
             this.blueRangeSelectSlider.Text = "colorSlider1";
             this.blueRangeSelectSlider.Type = AForge.Controls.ColorSlider.ColorSliderType.InsideGradient;
+            this.blueRangeSelectSlider.ValuesChanged += new System.EventHandler(this.blueRangeSelectSlider_ValuesChanged);
             // 
             // redRangeSelectSlider
             // 
@@ -272,6 +274,7 @@ namespace RcbCommander
             this.redRangeSelectSlider.TabIndex = 13;
             this.redRangeSelectSlider.Text = "colorSlider1";
             this.redRangeSelectSlider.Type = AForge.Controls.ColorSlider.ColorSliderType.InsideGradient;
+            this.redRangeSelectSlider.ValuesChanged += new System.EventHandler(this.redRangeSelectSlider_ValuesChanged);
             // 
             // groupBox3
             // 

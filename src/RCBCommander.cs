@@ -681,7 +681,7 @@ namespace RcbCommander
         private void uvcVideoSelectBox_TextChanged(object sender, EventArgs e)
         {
             messageLabel.Text = String.Format("port [ {0} ] is selected.",
-                (sender as ComboBox).Text);
+                (sender as ToolStripComboBox).Text);
         }
 
         private void connectUvcButton_Click(object sender, EventArgs e)
@@ -734,7 +734,7 @@ namespace RcbCommander
         private void controlPortSelectBox_TextChanged(object sender, EventArgs e)
         {
             messageLabel.Text = String.Format("port [ {0} ] is selected.",
-                (sender as ComboBox).Text);
+                (sender as ToolStripComboBox).Text);
         }
 
         private void controlPortSelectBox_SelectedIndexChanged(object sender, EventArgs e)
