@@ -175,6 +175,19 @@ namespace RcbCommander
         private float x = 0;
         private float y = 0;
 
+        /// <summary>
+        /// Frames may come on the video source's thread, so the handler writes the controls through
+        /// this: at once on the window's own thread, else later there, and the video thread never
+        /// waits for the window.
+        /// </summary>
+        private void OnWindowThread(MethodInvoker write)
+        {
+            if (this.InvokeRequired)
+                this.BeginInvoke(write);
+            else
+                write();
+        }
+
         private void videoSourcePlayer_NewFrame(object sender, ref Bitmap image)
         {
             // Point.Empty means no click is pending, so a click exactly at (0,0) is never sampled.
@@ -187,21 +200,24 @@ namespace RcbCommander
 
                 // The window is the clicked colour ± rangeUpDown, clamped to 0..255. Example: red
                 // 240 with range 20 gives 220..255, because 260 is cut to 255.
-                this.redRangeSelectSlider.Max = (red + (int)this.rangeUpDown.Value < 255) ? (red + (int)this.rangeUpDown.Value) : 255;
-                this.redRangeSelectSlider.Min = (red - (int)this.rangeUpDown.Value > 0) ? (red - (int)this.rangeUpDown.Value) : 0;
-                this.greenRangeSelectSlider.Max = (green + (int)this.rangeUpDown.Value < 255) ? (green + (int)this.rangeUpDown.Value) : 255;
-                this.greenRangeSelectSlider.Min = (green - (int)this.rangeUpDown.Value > 0) ? (green - (int)this.rangeUpDown.Value) : 0;
-                this.blueRangeSelectSlider.Max = (blue + (int)this.rangeUpDown.Value < 255) ? (blue + (int)this.rangeUpDown.Value) : 255;
-                this.blueRangeSelectSlider.Min = (blue - (int)this.rangeUpDown.Value > 0) ? (blue - (int)this.rangeUpDown.Value) : 0;
+                OnWindowThread(delegate
+                {
+                    this.redRangeSelectSlider.Max = (red + (int)this.rangeUpDown.Value < 255) ? (red + (int)this.rangeUpDown.Value) : 255;
+                    this.redRangeSelectSlider.Min = (red - (int)this.rangeUpDown.Value > 0) ? (red - (int)this.rangeUpDown.Value) : 0;
+                    this.greenRangeSelectSlider.Max = (green + (int)this.rangeUpDown.Value < 255) ? (green + (int)this.rangeUpDown.Value) : 255;
+                    this.greenRangeSelectSlider.Min = (green - (int)this.rangeUpDown.Value > 0) ? (green - (int)this.rangeUpDown.Value) : 0;
+                    this.blueRangeSelectSlider.Max = (blue + (int)this.rangeUpDown.Value < 255) ? (blue + (int)this.rangeUpDown.Value) : 255;
+                    this.blueRangeSelectSlider.Min = (blue - (int)this.rangeUpDown.Value > 0) ? (blue - (int)this.rangeUpDown.Value) : 0;
 
-                colorFilter.Red.Min = this.redRangeSelectSlider.Min;
-                colorFilter.Red.Max = this.redRangeSelectSlider.Max;
-                colorFilter.Green.Min = this.greenRangeSelectSlider.Min;
-                colorFilter.Green.Max = this.greenRangeSelectSlider.Max;
-                colorFilter.Blue.Min = this.blueRangeSelectSlider.Min;
-                colorFilter.Blue.Max = this.blueRangeSelectSlider.Max;
+                    colorFilter.Red.Min = this.redRangeSelectSlider.Min;
+                    colorFilter.Red.Max = this.redRangeSelectSlider.Max;
+                    colorFilter.Green.Min = this.greenRangeSelectSlider.Min;
+                    colorFilter.Green.Max = this.greenRangeSelectSlider.Max;
+                    colorFilter.Blue.Min = this.blueRangeSelectSlider.Min;
+                    colorFilter.Blue.Max = this.blueRangeSelectSlider.Max;
 
-                this.colorChartBox.BackColor = color;
+                    this.colorChartBox.BackColor = color;
+                });
 
                 // Cleared so each click samples the frame only once.
                 this.mouseDownPoint = System.Drawing.Point.Empty;
@@ -244,9 +260,9 @@ namespace RcbCommander
                             using (Pen pen = new Pen(Color.Lime, 3))
                             {
                                 g.DrawRectangle(pen, rect);
-                                Font drawFont = new System.Drawing.Font("Arial", 10);
-                                g.DrawString(String.Format("({0:0.00}, {1:0.00})", this.x, this.y), drawFont,
-                                    System.Drawing.Brushes.Lime, new PointF(rect.Left, rect.Top - 15));
+                                using (Font drawFont = new System.Drawing.Font("Arial", 10))
+                                    g.DrawString(String.Format("({0:0.00}, {1:0.00})", this.x, this.y), drawFont,
+                                        System.Drawing.Brushes.Lime, new PointF(rect.Left, rect.Top - 15));
                             }
 
                             g.Dispose();
@@ -254,7 +270,10 @@ namespace RcbCommander
                             // This is the bounding-box area, not the count of matching pixels.
                             int segment = rect.Width * rect.Height;
 
-                            this.statusLabel.Text = String.Format("Segment: {0}", segment);
+                            OnWindowThread(delegate
+                            {
+                                this.statusLabel.Text = String.Format("Segment: {0}", segment);
+                            });
 
                             // motCount runs 1..10 and then 0, so this is true on two consecutive
                             // frames out of every eleven. On those frames only the first rectangle
@@ -319,9 +338,12 @@ namespace RcbCommander
                     {
                         // Any failure here also skips the binary and edge filters and the status
                         // text for this frame.
+                        colorFilteredImage.Dispose();
                         return;
                     }
                 }
+
+                colorFilteredImage.Dispose();
             }
 
             // 2値フィルタ
@@ -347,7 +369,10 @@ namespace RcbCommander
                 image = edges.Apply(image);
             }
 
-            this.messageLabel.Text = String.Format("Object center = ( {0:0.000} , {1:0.000} )", this.x, this.y);
+            OnWindowThread(delegate
+            {
+                this.messageLabel.Text = String.Format("Object center = ( {0:0.000} , {1:0.000} )", this.x, this.y);
+            });
 
         }
 
@@ -423,6 +448,7 @@ namespace RcbCommander
             catch
             {
                 MessageBox.Show("ポートが選択されていないか、不正なポート番号です。");
+                this.udpClient.Close();
                 return;
             }
 
@@ -433,6 +459,7 @@ namespace RcbCommander
             catch
             {
                 MessageBox.Show("アドレスが入力されていないか、不正なアドレスです。");
+                this.udpClient.Close();
                 return;
             }
 
@@ -517,8 +544,8 @@ namespace RcbCommander
         {
             if (autoTrackcheckBox.Checked)
             {
-                // Auto-track is refused only when both the address and the port are empty.
-                if (this.ipAddressSelectBox.Text == String.Empty &&
+                // Auto-track is refused when the address or the port is empty.
+                if (this.ipAddressSelectBox.Text == String.Empty ||
                     this.controlPortSelectBox.Text == String.Empty)
                 {
                     autoTrackcheckBox.Checked = false;
@@ -800,8 +827,10 @@ namespace RcbCommander
                         break;
                     }
                 }
-                catch
+                catch (Exception exc)
                 {
+                    this.currentDevice = null;
+                    messageLabel.Text = exc.ToString();
                     return;
                 }
             }

@@ -101,17 +101,21 @@ namespace RcbCommander.Tests
         }
 
         [Fact]
-        public void AutoTrackIsRefusedOnlyWhileAddressAndPortAreBothEmpty()
+        public void AutoTrackIsRefusedWhileTheAddressOrThePortIsEmpty()
         {
             Ui.Run(form =>
             {
                 CheckBox autoTrack = Ui.Get<CheckBox>(form, "autoTrackcheckBox");
                 Ui.Get<ToolStripComboBox>(form, "ipAddressSelectBox").Text = "";
-                Ui.Get<ToolStripComboBox>(form, "controlPortSelectBox").Text = "";
                 autoTrack.Checked = true;
                 Assert.False(autoTrack.Checked);
 
                 Ui.Get<ToolStripComboBox>(form, "ipAddressSelectBox").Text = "127.0.0.1";
+                Ui.Get<ToolStripComboBox>(form, "controlPortSelectBox").Text = "";
+                autoTrack.Checked = true;
+                Assert.False(autoTrack.Checked);
+
+                Ui.Get<ToolStripComboBox>(form, "controlPortSelectBox").Text = "8000";
                 autoTrack.Checked = true;
                 Assert.True(autoTrack.Checked);
             });

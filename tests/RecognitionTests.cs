@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using AForge.Controls;
 using Xunit;
@@ -46,7 +48,47 @@ namespace RcbCommander.Tests
                     (Square, Color.FromArgb(220, 120, 30)), (outside, Color.FromArgb(219, 120, 30))));
                 Assert.True(Ui.IsLime(image, Square.Left, Square.Top));
                 Assert.False(Ui.IsLime(image, outside.Left, outside.Top));
+
+                // Frames from the video source's own thread: the pick and the results are written
+                // to the controls on the window's thread, where cross-thread writes would throw.
+                bool checks = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Color other = Color.FromArgb(100, 200, 50);
+                    Ui.Mouse(Ui.Get<VideoSourcePlayer>(form, "videoSourcePlayer"), "OnMouseDown", MouseButtons.Left, 211, 51);
+                    FeedOnVideoThread(form, Ui.Frame(Color.Black, (Square, other)));
+                    Assert.True(Ui.PumpUntil(() => Ui.Get<PictureBox>(form, "colorChartBox").BackColor.ToArgb() == other.ToArgb(), 2000));
+                    AssertRange(Ui.Get<ColorSlider>(form, "greenRangeSelectSlider"), 180, 220);
+
+                    FeedOnVideoThread(form, Ui.Frame(Color.Black, (Square, other)));
+                    Assert.True(Ui.PumpUntil(() => Ui.Get<ToolStripStatusLabel>(form, "statusLabel").Text == "Segment: 1600", 2000));
+                    Assert.True(Ui.PumpUntil(() => Ui.Get<ToolStripStatusLabel>(form, "messageLabel").Text == "Object center = ( 0.375 , 0.500 )", 2000));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = checks;
+                }
             });
+        }
+
+        private static void FeedOnVideoThread(RCBCommander form, Bitmap frame)
+        {
+            Exception error = null;
+            Thread video = new Thread(() =>
+            {
+                try
+                {
+                    Ui.Feed(form, frame);
+                }
+                catch (Exception e)
+                {
+                    error = e.InnerException ?? e;
+                }
+            });
+            video.Start();
+            video.Join();
+            Assert.Null(error);
         }
 
         [Fact]
