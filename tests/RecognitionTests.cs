@@ -16,9 +16,14 @@ namespace RcbCommander.Tests
         /// </summary>
         private static Bitmap Pick(RCBCommander form, Point pixel, Bitmap frame)
         {
+            Click(form, pixel);
+            return Ui.Feed(form, frame);
+        }
+
+        private static void Click(RCBCommander form, Point pixel)
+        {
             // The player's one-pixel border lies before the image.
             Ui.Mouse(Ui.Get<VideoSourcePlayer>(form, "videoSourcePlayer"), "OnMouseDown", MouseButtons.Left, pixel.X + 1, pixel.Y + 1);
-            return Ui.Feed(form, frame);
         }
 
         private static void AssertRange(ColorSlider slider, int min, int max)
@@ -56,7 +61,7 @@ namespace RcbCommander.Tests
                 try
                 {
                     Color other = Color.FromArgb(100, 200, 50);
-                    Ui.Mouse(Ui.Get<VideoSourcePlayer>(form, "videoSourcePlayer"), "OnMouseDown", MouseButtons.Left, 211, 51);
+                    Click(form, new Point(210, 50));
                     FeedOnVideoThread(form, Ui.Frame(Color.Black, (Square, other)));
                     Assert.True(Ui.PumpUntil(() => Ui.Get<PictureBox>(form, "colorChartBox").BackColor.ToArgb() == other.ToArgb(), 2000));
                     AssertRange(Ui.Get<ColorSlider>(form, "greenRangeSelectSlider"), 180, 220);
