@@ -777,8 +777,14 @@ namespace RcbCommander
 
         private void joyStickSelectBox_DropDown(object sender, EventArgs e)
         {
-            // The device list is rebuilt on every drop-down, and "None" is always item 0.
+            // The device list is rebuilt on every drop-down, and "None" is always item 0. The old
+            // list's devices are released, but for the one in use.
             this.joyStickSelectBox.Items.Clear();
+            foreach (Device device in this.joystickList)
+            {
+                if (device != this.currentDevice)
+                    device.Dispose();
+            }
             this.joystickList.Clear();
 
             foreach (DeviceInstance di in Manager.GetDevices(
@@ -801,6 +807,13 @@ namespace RcbCommander
             if (this.joyStickSelectBox.SelectedIndex == -1)
                 return;
 
+            // The device in use is released when it is no longer listed.
+            if (this.currentDevice != null && !this.joystickList.Contains(this.currentDevice))
+            {
+                this.currentDevice.Unacquire();
+                this.currentDevice.Dispose();
+                this.currentDevice = null;
+            }
 
             // With no device, inputTimer stays enabled, but its tick does nothing while
             // currentDevice is null.

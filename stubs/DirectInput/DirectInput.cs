@@ -50,9 +50,10 @@ namespace Microsoft.DirectX.DirectInput
         }
     }
 
-    public class Device
+    public class Device : IDisposable
     {
         private readonly string file;
+        private bool disposed;
 
         public Device(Guid instanceGuid)
         {
@@ -65,6 +66,20 @@ namespace Microsoft.DirectX.DirectInput
 
         public void Acquire()
         {
+            CheckDisposed();
+        }
+
+        public void Unacquire()
+        {
+            CheckDisposed();
+        }
+
+        /// <summary>
+        /// A released device can't be used again: it throws, as the real one does.
+        /// </summary>
+        public void Dispose()
+        {
+            disposed = true;
         }
 
         /// <summary>
@@ -72,7 +87,17 @@ namespace Microsoft.DirectX.DirectInput
         /// </summary>
         public JoystickState CurrentJoystickState
         {
-            get { return new JoystickState(File.ReadAllText(file)); }
+            get
+            {
+                CheckDisposed();
+                return new JoystickState(File.ReadAllText(file));
+            }
+        }
+
+        private void CheckDisposed()
+        {
+            if (disposed)
+                throw new ObjectDisposedException(DeviceInformation.InstanceName);
         }
     }
 
