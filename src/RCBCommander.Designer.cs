@@ -57,7 +57,7 @@ namespace RcbCommander
             this.uvcVideoSelectBox = new System.Windows.Forms.ToolStripComboBox();
             this.connectUvcButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.controlPortSelectBox1 = new System.Windows.Forms.ToolStripLabel();
+            this.controlPortToolStripLabel = new System.Windows.Forms.ToolStripLabel();
             this.controlPortSelectBox = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.joyStickSelectBox = new System.Windows.Forms.ToolStripComboBox();
@@ -333,7 +333,7 @@ namespace RcbCommander
             this.uvcVideoSelectBox,
             this.connectUvcButton,
             this.toolStripSeparator2,
-            this.controlPortSelectBox1,
+            this.controlPortToolStripLabel,
             this.controlPortSelectBox,
             this.toolStripSeparator3,
             this.joyStickSelectBox,
@@ -394,11 +394,11 @@ namespace RcbCommander
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // controlPortSelectBox1
+            // controlPortToolStripLabel
             // 
-            this.controlPortSelectBox1.Name = "controlPortSelectBox1";
-            this.controlPortSelectBox1.Size = new System.Drawing.Size(64, 22);
-            this.controlPortSelectBox1.Text = "Control port";
+            this.controlPortToolStripLabel.Name = "controlPortToolStripLabel";
+            this.controlPortToolStripLabel.Size = new System.Drawing.Size(64, 22);
+            this.controlPortToolStripLabel.Text = "Control port";
             // 
             // controlPortSelectBox
             // 
@@ -899,7 +899,7 @@ namespace RcbCommander
         private System.Windows.Forms.ToolStripButton connectUvcButton;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton aboutThisToolStripButton;
-        private System.Windows.Forms.ToolStripLabel controlPortSelectBox1;
+        private System.Windows.Forms.ToolStripLabel controlPortToolStripLabel;
         private System.Windows.Forms.ToolStripComboBox controlPortSelectBox;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripComboBox joyStickSelectBox;
