@@ -655,7 +655,7 @@ namespace RcbCommander
 
                 // A packet is sent only when the key changes, so a held button is not resent every
                 // tick.
-                if ((key) != prev_key)
+                if (key != prev_key)
                 {
                     MotionPlay(key);
                 }
@@ -708,7 +708,7 @@ namespace RcbCommander
         private void uvcVideoSelectBox_TextChanged(object sender, EventArgs e)
         {
             messageLabel.Text = String.Format("port [ {0} ] is selected.",
-                (sender as ToolStripComboBox).Text);
+                this.uvcVideoSelectBox.Text);
         }
 
         private void connectUvcButton_Click(object sender, EventArgs e)
@@ -761,7 +761,7 @@ namespace RcbCommander
         private void controlPortSelectBox_TextChanged(object sender, EventArgs e)
         {
             messageLabel.Text = String.Format("port [ {0} ] is selected.",
-                (sender as ToolStripComboBox).Text);
+                this.controlPortSelectBox.Text);
         }
 
         private void controlPortSelectBox_SelectedIndexChanged(object sender, EventArgs e)
